@@ -14,6 +14,7 @@ namespace FriendlyArmchair
     public abstract class Building_FriendlyThing : Building_Sarcophagus
     {
         public override bool CanOpen => false;
+        public abstract ThingDef target { get; }
 
         public override void Destroy(DestroyMode mode = DestroyMode.Vanish)
         {
