@@ -49,9 +49,9 @@ namespace FriendlyArmchair
 
             //We have to destroy this first else PlaceThing will throw an error for object already there
             Destroy();
-            _ = GenPlace.TryPlaceThing(built, pos, map, ThingPlaceMode.Direct);
-            //override rotation with prior rotation
+            //override rotation with prior rotation, before placing, as the cells it takes follow it
             built.Rotation = rot;
+            _ = GenPlace.TryPlaceThing(built, pos, map, ThingPlaceMode.Direct);
 
             // The colour is set after placement, and only when the deceased has a favourite
             // colour.

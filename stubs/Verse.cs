@@ -35,9 +35,10 @@ public static class ThingMaker
         return thing;
     }
 }
-public static class GenPlace { public static bool TryPlaceThing(Thing thing, IntVec3 cell, Map map, ThingPlaceMode mode) { thing.Position = cell; thing.Map = map; map.things.Add(thing); return true; } }
+public static class GenPlace { public static bool TryPlaceThing(Thing thing, IntVec3 cell, Map map, ThingPlaceMode mode) { thing.Position = cell; thing.Map = map; map.things.Add(thing, thing.Rotation); return true; } }
 public class ThingOwner : List<Thing> { public bool TryAddOrTransfer(Thing thing, bool canMergeWithExistingStacks) { thing.holdingOwner?.Remove(thing); (thing.holdingOwner = this).Add(thing); return true; } }
-public class Map { public List<Thing> things = new(); }
+// Each spawned thing with the rotation its cells were taken at.
+public class Map { public Dictionary<Thing, Rot4> things = new(); }
 public class Pawn : Thing { public RaceProperties RaceProps; public Pawn_StoryTracker story; }
 public class Corpse : Thing { public Pawn InnerPawn; }
 public class RaceProperties { public bool Humanlike; }
