@@ -51,7 +51,7 @@ namespace FriendlyArmchair
             Destroy();
             //override rotation with prior rotation, before placing, as the cells it takes follow it
             built.Rotation = rot;
-            _ = GenPlace.TryPlaceThing(built, pos, map, ThingPlaceMode.Direct);
+            GenPlace.TryPlaceThing(built, pos, map, ThingPlaceMode.Direct);
 
             // The colour is set after placement, and only when the deceased has a favourite
             // colour.
