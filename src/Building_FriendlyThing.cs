@@ -41,7 +41,7 @@ namespace FriendlyArmchair
             var comp = built.GetComp<CompArt>();
             // Art starts only on an inactive art comp with a humanlike hauler, and the corpse's
             // pawn becomes its subject.
-            if (comp != null && (!comp.Active && hauler.RaceProps.Humanlike))
+            if (comp != null && !comp.Active && hauler.RaceProps.Humanlike)
             {
                 comp.JustCreatedBy(hauler);
                 comp.InitializeArt(built.Corpse.InnerPawn);
